@@ -1,0 +1,6 @@
+namespace Agilent.B1500.DataModels
+{
+	public interface IDescriptor
+	{
+	}
+}
