@@ -56,7 +56,7 @@ namespace Agilent.B1500.Instrumentation.Models.Generic.Intrinsics
 
 		public override int GetHashCode()
 		{
-			return GetType().GetHashCode() ^ Value.GetHashCode();
+			return Value.GetHashCode();
 		}
 
 		/// <summary>

@@ -2,6 +2,7 @@ namespace Agilent.B1500.Instrumentation.Models.Generic.Intrinsics
 {
 	using System;
 	using System.Collections;
+	using System.Globalization;
 
 	/// <summary>
 	/// Values must be added in slot order; GetType(ordinal) fixes which type each slot takes.
@@ -28,12 +29,12 @@ namespace Agilent.B1500.Instrumentation.Models.Generic.Intrinsics
 		}
 
 		/// <summary>
-		/// The copy starts empty and unsealed; values held by x are not carried over.
+		/// The copy holds the values of x and is sealed when x is.
 		/// </summary>
 		protected ParameterList(ParameterList x)
 		{
-			parameters = new ArrayList();
-			isSealed = false;
+			parameters = new ArrayList(x.parameters);
+			isSealed = x.isSealed;
 		}
 
 		public void Seal()
@@ -109,7 +110,7 @@ namespace Agilent.B1500.Instrumentation.Models.Generic.Intrinsics
 			ArrayList strings = new ArrayList();
 			for (int i = 0; i < parameters.Count; i++)
 			{
-				strings.Add(parameters[i].ToString());
+				strings.Add(Convert.ToString(parameters[i], CultureInfo.InvariantCulture));
 			}
 			// Values are joined with commas and no spaces: 1, "A" and 2 give "1,A,2".
 			return String.Join(','.ToString(), (String[]) strings.ToArray(typeof(String)));

@@ -1,6 +1,7 @@
 namespace Generic.Intrinsics.Tests
 {
 	using System;
+	using System.Globalization;
 	using Agilent.B1500.Instrumentation.Models.Generic.Intrinsics;
 	using Xunit;
 
@@ -55,9 +56,18 @@ namespace Generic.Intrinsics.Tests
 			Assert.Throws<ArgumentOutOfRangeException>(() => list.Add("bad"));
 			Assert.Equal(ParameterList.ParameterType.StringType, list.NextType);
 			list.Add("A");
-			list.Add(2.0);
+			list.Add(2.5);
 			list.Seal();
-			Assert.Equal("1,A,2", list.ToParameterString());
+			CultureInfo culture = CultureInfo.CurrentCulture;
+			try
+			{
+				CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+				Assert.Equal("1,A,2.5", list.ToParameterString());
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = culture;
+			}
 		}
 
 		[Fact]
@@ -78,7 +88,7 @@ namespace Generic.Intrinsics.Tests
 		}
 
 		[Fact]
-		public void VoidListTakesStringsOnlyAndClonesEmpty()
+		public void VoidListTakesStringsOnlyAndClonesItsValues()
 		{
 			VoidParameterList list = new VoidParameterList();
 			Assert.Throws<ArgumentException>(() => list.Add(1));
@@ -90,9 +100,10 @@ namespace Generic.Intrinsics.Tests
 			ParameterList copy = (ParameterList) list.Clone();
 			Assert.IsType<VoidParameterList>(copy);
 			Assert.NotSame(list, copy);
-			Assert.False(copy.Sealed);
-			copy.Seal();
-			Assert.Equal("", copy.ToParameterString());
+			Assert.True(copy.Sealed);
+			Assert.Equal("A", copy.ToParameterString());
+			copy.Clear();
+			Assert.Equal("A", list.ToParameterString());
 		}
 	}
 }
