@@ -13,7 +13,7 @@ namespace Agilent.B1500.Instrumentation.Models.Generic.Intrinsics
 		/// </summary>
 		protected static string Concatenate(string[] response)
 		{
-			return Rebuild(new StringBuilder(), ',', response).ToString();
+			return Rebuild(new StringBuilder(), CsvSeparator, response).ToString();
 		}
 
 		protected static string Rebuild(char separator, string[] response)

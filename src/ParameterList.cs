@@ -58,8 +58,8 @@ namespace Agilent.B1500.Instrumentation.Models.Generic.Intrinsics
 			}
 
 			int ordinal = parameters.Count;
-			// A slot of VoidType (0) also accepts a string.
-			if (GetType(ordinal) == ParameterType.StringType || GetType(ordinal) == 0)
+			// A slot of VoidType also accepts a string.
+			if (GetType(ordinal) == ParameterType.StringType || GetType(ordinal) == ParameterType.VoidType)
 			{
 				// Verify runs before the value is stored; if it throws, the list is unchanged.
 				Verify(value, ordinal);
@@ -113,7 +113,7 @@ namespace Agilent.B1500.Instrumentation.Models.Generic.Intrinsics
 				strings.Add(Convert.ToString(parameters[i], CultureInfo.InvariantCulture));
 			}
 			// Values are joined with commas and no spaces: 1, "A" and 2 give "1,A,2".
-			return String.Join(','.ToString(), (String[]) strings.ToArray(typeof(String)));
+			return String.Join(AsciiCommand.ParameterSeparator.ToString(), (String[]) strings.ToArray(typeof(String)));
 		}
 
 		public bool Sealed

@@ -13,8 +13,8 @@ namespace Agilent.B1500.Instrumentation.Models.Generic.Intrinsics
 		}
 
 		/// <summary>
-		/// Every slot is VoidType: Add(int) and Add(double) throw, but Add(string) accepts because
-		/// VoidType is 0.
+		/// Every slot is VoidType: Add(int) and Add(double) throw, but Add(string) accepts a
+		/// VoidType slot.
 		/// </summary>
 		override protected ParameterType GetType(int ordinal)
 		{
