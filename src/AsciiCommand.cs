@@ -143,13 +143,8 @@ namespace Agilent.B1500.Instrumentation.Models.Generic.Intrinsics
 			}
 			else
 			{
-				string command;
-
-				command = Mnemonic;
 				// No pad is added: Mnemonic "*ESE" and a list holding 32 give "*ESE32".
-				command += parameters.ToParameterString();
-
-				return command;
+				return Mnemonic + parameters.ToParameterString();
 			}
 		}
 

@@ -8,7 +8,7 @@ namespace Agilent.B1500.Instrumentation.Models.Generic.Intrinsics
 		{
 		}
 
-		protected CalQ488_2(CalQ488_2 x) : base((AsciiCommand)x)
+		protected CalQ488_2(CalQ488_2 x) : base(x)
 		{
 		}
 
